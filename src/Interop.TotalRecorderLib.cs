@@ -185,6 +185,29 @@ namespace TotalRecorderLib {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+        
+        /// <summary>
+        /// Unadvises every sink still in the list and releases the connection point, under the
+        /// same lock as add and remove. Nothing is held before the first add, so it then does
+        /// nothing.
+        /// </summary>
+        public void Finalize() {
+            lock (this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    int cnt = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    for (
+; (index < cnt); 
+                    index = (index + 1)) {
+                        _ITotalRecorderApplicationEvents_SinkHelper currentSink = ((_ITotalRecorderApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        this.m_ConnectionPoint.Unadvise(currentSink.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+        }
     }
     
     
@@ -442,6 +465,69 @@ namespace TotalRecorderLib {
         
         [DispId(13)]
         void Clear();
+    }
+    
+    
+    /// <summary>
+    /// The events of the application's source interface. The runtime hands add and remove to the
+    /// event provider, which connects a sink to the component's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(_ITotalRecorderApplicationEvents), typeof(_ITotalRecorderApplicationEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface _ITotalRecorderApplicationEvents_Event {
+        
+        event _ITotalRecorderApplicationEvents_OnMajorEventEventHandler OnMajorEvent;
+        
+        event _ITotalRecorderApplicationEvents_OnMinorEventEventHandler OnMinorEvent;
+    }
+    
+    
+    [ComImport]
+    [Guid("39EE2B55-3EC4-11D5-8720-00A0248A5955")]
+    [CoClass(typeof(TotalRecorderApplicationClass))]
+    public interface TotalRecorderApplication : ITotalRecorderApplication, _ITotalRecorderApplicationEvents_Event {
+    }
+    
+    
+    [ComImport]
+    [Guid("BE6C355B-54D5-11D5-8745-00A0248A5955")]
+    [CoClass(typeof(TotalRecorderConfigurationClass))]
+    public interface TotalRecorderConfiguration : ITotalRecorderConfiguration {
+    }
+    
+    
+    [ComImport]
+    [Guid("AD6A0F74-4373-11D5-8728-00A0248A5955")]
+    [CoClass(typeof(TotalRecorderDocumentClass))]
+    public interface TotalRecorderDocument : ITotalRecorderDocument {
+    }
+    
+    
+    [ComImport]
+    [Guid("BE6C3555-54D5-11D5-8745-00A0248A5955")]
+    [CoClass(typeof(TotalRecorderMixerClass))]
+    public interface TotalRecorderMixer : ITotalRecorderMixer {
+    }
+    
+    
+    [ComImport]
+    [Guid("BE6C3557-54D5-11D5-8745-00A0248A5955")]
+    [CoClass(typeof(TotalRecorderRecordingParametersClass))]
+    public interface TotalRecorderRecordingParameters : ITotalRecorderRecordingParameters {
+    }
+    
+    
+    [ComImport]
+    [Guid("BE6C3553-54D5-11D5-8745-00A0248A5955")]
+    [CoClass(typeof(TotalRecorderSoundFormatClass))]
+    public interface TotalRecorderSoundFormat : ITotalRecorderSoundFormat {
+    }
+    
+    
+    [ComImport]
+    [Guid("BE6C3559-54D5-11D5-8745-00A0248A5955")]
+    [CoClass(typeof(TotalRecorderWaveDevicesClass))]
+    public interface TotalRecorderWaveDevices : ITotalRecorderWaveDevices {
     }
 }
 #pragma warning restore CS1591

@@ -149,6 +149,12 @@ namespace TotalRecorderLib {
         [DispId(45)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void AddonExecuteChanges(int AddonNumber);
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _ITotalRecorderApplicationEvents_OnMajorEventEventHandler OnMajorEvent;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _ITotalRecorderApplicationEvents_OnMinorEventEventHandler OnMinorEvent;
     }
     
     /// <summary>

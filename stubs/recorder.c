@@ -1,0 +1,218 @@
+/* Stand-in for COM activation and for the recorder's COM component, neither of which these Linux
+ * machines have. Mono loads this file, built as libole32.so, as "ole32": its CoCreateInstance
+ * makes plain objects for the seven classes of src/, whose vtables follow the interfaces there
+ * (IUnknown, IDispatch, then the members in their declared order). Each member call adds one line
+ * to a call log that the tests read through StandInLog. It records and plays no sound.
+ * Build: gcc -shared -fPIC -o stubs/libole32.so stubs/recorder.c */
+#include <stdarg.h>
+#include <stdint.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+
+typedef int32_t HRESULT;
+typedef uint16_t *BSTR;
+typedef struct { uint32_t a; uint16_t b, c; uint8_t d[8]; } GUID;
+typedef struct { uint16_t vt, r1, r2, r3; union { int32_t l; double d; int16_t b; BSTR s; } v; void *pad; } VARIANT;
+
+#define S_OK 0
+#define E_NOTIMPL ((HRESULT)0x80004001)
+#define E_NOINTERFACE ((HRESULT)0x80004002)
+#define E_FAIL ((HRESULT)0x80004005)
+#define E_INVALIDARG ((HRESULT)0x80070057)
+#define REGDB_E_CLASSNOTREG ((HRESULT)0x80040154)
+
+enum { WAVE, FORMAT, PARAMS, APP, CONFIG, DOCUMENT, MIXER, KINDS };
+static const GUID clsids[KINDS] = {
+    { 0xBE6C355A, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0xBE6C3554, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0xBE6C3558, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0x39EE2B56, 0x3EC4, 0x11D5, { 0x87, 0x20, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0xBE6C355C, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0xAD6A0F77, 0x4373, 0x11D5, { 0x87, 0x28, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0xBE6C3556, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } } };
+static const GUID iids[KINDS] = {
+    { 0xBE6C3559, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0xBE6C3553, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0xBE6C3557, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0x39EE2B55, 0x3EC4, 0x11D5, { 0x87, 0x20, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0xBE6C355B, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0xAD6A0F74, 0x4373, 0x11D5, { 0x87, 0x28, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } },
+    { 0xBE6C3555, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } } };
+static const GUID IID_IUnknown = { 0, 0, 0, { 0xC0, 0, 0, 0, 0, 0, 0, 0x46 } };
+static const GUID IID_IDispatch = { 0x00020400, 0, 0, { 0xC0, 0, 0, 0, 0, 0, 0, 0x46 } };
+
+typedef struct Obj {
+    void **vtbl;
+    int refs, kind;
+    int preferred[2];   /* wave devices: the preferred device of each type */
+    int empty;          /* sound format: cleared */
+} Obj;
+
+/* ---- the call log ---- */
+static char *logbuf;
+static size_t loglen;
+
+static void logcall(const char *fmt, ...) {
+    char line[1024];
+    va_list ap;
+    va_start(ap, fmt);
+    vsnprintf(line, sizeof line, fmt, ap);
+    va_end(ap);
+    fprintf(stderr, "%s\n", line);
+    size_t n = strlen(line);
+    logbuf = realloc(logbuf, loglen + n + 2);
+    memcpy(logbuf + loglen, line, n);
+    loglen += n;
+    logbuf[loglen++] = '\n';
+    logbuf[loglen] = 0;
+}
+
+/* The lines logged since the last call, malloc'd for the caller. */
+char *StandInLog(void) {
+    char *lines = logbuf ? logbuf : strdup("");
+    logbuf = NULL;
+    loglen = 0;
+    return lines;
+}
+
+/* ---- strings: BSTR is UTF-16 behind a 4-byte length in bytes ---- */
+static char *utf8(BSTR s) {
+    static char ring[8][512];
+    static int next;
+    char *out = ring[next++ % 8], *o = out;
+    for (; s && *s && o < out + 508; s++) {
+        uint32_t c = *s;
+        if (c >= 0xD800 && c < 0xDC00 && s[1] >= 0xDC00 && s[1] < 0xE000)
+            c = 0x10000 + ((c - 0xD800) << 10) + (*++s - 0xDC00);
+        if (c < 0x80) *o++ = c;
+        else if (c < 0x800) { *o++ = 0xC0 | c >> 6; *o++ = 0x80 | (c & 63); }
+        else if (c < 0x10000) { *o++ = 0xE0 | c >> 12; *o++ = 0x80 | (c >> 6 & 63); *o++ = 0x80 | (c & 63); }
+        else { *o++ = 0xF0 | c >> 18; *o++ = 0x80 | (c >> 12 & 63); *o++ = 0x80 | (c >> 6 & 63); *o++ = 0x80 | (c & 63); }
+    }
+    *o = 0;
+    return out;
+}
+
+static BSTR bstr(const char *s) {
+    size_t n = 0, len = strlen(s);
+    uint32_t *buf = malloc(4 + 2 * (len + 1));
+    uint16_t *out = (uint16_t *)(buf + 1);
+    const unsigned char *p = (const unsigned char *)s;
+    while (*p) {
+        uint32_t c = *p++;
+        int more = c >= 0xF0 ? 3 : c >= 0xE0 ? 2 : c >= 0xC0 ? 1 : 0;
+        c &= more ? 0x3F >> more : 0x7F;
+        while (more-- && *p) c = c << 6 | (*p++ & 63);
+        if (c >= 0x10000) { c -= 0x10000; out[n++] = 0xD800 + (c >> 10); c = 0xDC00 + (c & 0x3FF); }
+        out[n++] = c;
+    }
+    out[n] = 0;
+    *buf = n * 2;
+    return out;
+}
+
+static int find(const char *const *list, int count, const char *name) {
+    for (int i = 0; i < count; i++)
+        if (!strcmp(list[i], name)) return i;
+    return -1;
+}
+
+/* ---- IUnknown and IDispatch ---- */
+static HRESULT QueryInterface(Obj *o, const GUID *iid, void **out) {
+    if (!memcmp(iid, &IID_IUnknown, sizeof *iid) || !memcmp(iid, &IID_IDispatch, sizeof *iid)
+            || !memcmp(iid, &iids[o->kind], sizeof *iid)) {
+        *out = o;
+        o->refs++;
+        return S_OK;
+    }
+    *out = NULL;
+    return E_NOINTERFACE;
+}
+
+static int AddRef(Obj *o) { return ++o->refs; }
+
+static int Release(Obj *o) {
+    int refs = --o->refs;
+    if (!refs) free(o);
+    return refs;
+}
+
+static HRESULT NotImpl(void) { return E_NOTIMPL; }
+
+#define IUNKNOWN_IDISPATCH (void *)QueryInterface, (void *)AddRef, (void *)Release, \
+    (void *)NotImpl, (void *)NotImpl, (void *)NotImpl, (void *)NotImpl
+
+/* ---- wave devices: types 0 (playback) and 1 (recording) ---- */
+static const char *const devices[2][3] = { { "Speakers", "Headphones" }, { "Microphone", "Line In", "Stereo Mix" } };
+static const int deviceCounts[2] = { 2, 3 };
+
+static HRESULT DevicesCount(Obj *o, int type, int *count) {
+    logcall("WaveDevices.get_DevicesCount(%d)", type);
+    if (type < 0 || type > 1) return E_INVALIDARG;
+    *count = deviceCounts[type];
+    return S_OK;
+}
+
+static HRESULT DeviceName(Obj *o, int type, int number, BSTR *name) {
+    logcall("WaveDevices.get_DeviceName(%d, %d)", type, number);
+    if (type < 0 || type > 1 || number < 0 || number >= deviceCounts[type]) return E_INVALIDARG;
+    *name = bstr(devices[type][number]);
+    return S_OK;
+}
+
+static HRESULT GetPreferredDevice(Obj *o, int type, BSTR *name) {
+    logcall("WaveDevices.get_PreferredDevice(%d)", type);
+    if (type < 0 || type > 1) return E_INVALIDARG;
+    *name = bstr(devices[type][o->preferred[type]]);
+    return S_OK;
+}
+
+static HRESULT SetPreferredDevice(Obj *o, int type, BSTR name) {
+    logcall("WaveDevices.set_PreferredDevice(%d, \"%s\")", type, utf8(name));
+    int number = type < 0 || type > 1 ? -1 : find(devices[type], deviceCounts[type], utf8(name));
+    if (number < 0) return E_INVALIDARG;
+    o->preferred[type] = number;
+    return S_OK;
+}
+
+/* ---- sound format and recording parameters ---- */
+static HRESULT FormatClear(Obj *o) {
+    logcall("SoundFormat.Clear()");
+    o->empty = 1;
+    return S_OK;
+}
+
+static HRESULT FormatValidate(Obj *o) {
+    logcall("SoundFormat.Validate()");
+    return o->empty ? E_FAIL : S_OK;
+}
+
+static HRESULT ParamsClear(Obj *o) {
+    logcall("RecordingParameters.Clear()");
+    return S_OK;
+}
+
+static void *waveVtbl[] = { IUNKNOWN_IDISPATCH, DevicesCount, DeviceName, GetPreferredDevice, SetPreferredDevice };
+static void *formatVtbl[] = { IUNKNOWN_IDISPATCH, FormatClear, FormatValidate };
+static void *paramsVtbl[] = { IUNKNOWN_IDISPATCH, ParamsClear };
+static void *appVtbl[] = { IUNKNOWN_IDISPATCH };
+static void *configVtbl[] = { IUNKNOWN_IDISPATCH };
+static void *documentVtbl[] = { IUNKNOWN_IDISPATCH };
+static void *mixerVtbl[] = { IUNKNOWN_IDISPATCH };
+static void **vtbls[KINDS] = { waveVtbl, formatVtbl, paramsVtbl, appVtbl, configVtbl, documentVtbl, mixerVtbl };
+
+/* ---- COM activation ---- */
+HRESULT CoCreateInstance(const GUID *clsid, void *outer, uint32_t context, const GUID *iid, void **out) {
+    for (int kind = 0; kind < KINDS; kind++) {
+        if (memcmp(clsid, &clsids[kind], sizeof *clsid)) continue;
+        Obj *o = calloc(1, sizeof *o);
+        o->vtbl = vtbls[kind];
+        o->kind = kind;
+        HRESULT hr = QueryInterface(o, iid, out);
+        if (hr) free(o);
+        return hr;
+    }
+    *out = NULL;
+    return REGDB_E_CLASSNOTREG;
+}

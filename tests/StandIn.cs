@@ -1,0 +1,22 @@
+using System.Runtime.InteropServices;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TotalRecorderLib.Tests
+{
+    /// <summary>
+    /// Reads the call log of the recorder stand-in (stubs/recorder.c), loaded as "ole32".
+    /// </summary>
+    static class StandIn
+    {
+        [DllImport("ole32", EntryPoint = "StandInLog")]
+        static extern string ReadLog();
+
+        /// <summary>The stand-in's log lines since the last read.</summary>
+        public static string[] Log()
+        {
+            return ReadLog().Split(new[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+        }
+    }
+}
