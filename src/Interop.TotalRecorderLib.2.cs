@@ -1,4 +1,5 @@
 [assembly: System.Reflection.AssemblyVersion("1.0.0.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Interop.TotalRecorderLib.Tests")]
 
 namespace TotalRecorderLib
 {

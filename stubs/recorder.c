@@ -5,6 +5,7 @@
  * to a call log that the tests read through StandInLog. It records and plays no sound.
  * Build: gcc -shared -fPIC -o stubs/libole32.so stubs/recorder.c */
 #include <stdarg.h>
+#include <stddef.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -41,13 +42,25 @@ static const GUID iids[KINDS] = {
     { 0xBE6C3555, 0x54D5, 0x11D5, { 0x87, 0x45, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } } };
 static const GUID IID_IUnknown = { 0, 0, 0, { 0xC0, 0, 0, 0, 0, 0, 0, 0x46 } };
 static const GUID IID_IDispatch = { 0x00020400, 0, 0, { 0xC0, 0, 0, 0, 0, 0, 0, 0x46 } };
+static const GUID IID_IConnectionPointContainer = { 0xB196B284, 0xBAB4, 0x101A, { 0xB6, 0x9C, 0x00, 0xAA, 0x00, 0x34, 0x1D, 0x07 } };
+static const GUID IID_IConnectionPoint = { 0xB196B286, 0xBAB4, 0x101A, { 0xB6, 0x9C, 0x00, 0xAA, 0x00, 0x34, 0x1D, 0x07 } };
+static const GUID IID_Events = { 0x39EE2B57, 0x3EC4, 0x11D5, { 0x87, 0x20, 0x00, 0xA0, 0x24, 0x8A, 0x59, 0x55 } };
 
 typedef struct Obj {
     void **vtbl;
+    void **cpc, **cp;   /* application: IConnectionPointContainer and its one connection point */
     int refs, kind;
     int preferred[2];   /* wave devices: the preferred device of each type */
     int empty;          /* sound format: cleared */
+    double addonValue[3][3], addonPending[3][3];  /* application: add-on parameters */
+    char addonChanged[3][3];
 } Obj;
+
+#define OBJ(p, member) ((Obj *)((char *)(p) - offsetof(Obj, member)))
+
+/* The sinks advised on the applications' connection points. */
+static struct { Obj *app; void **sink; int cookie; } sinks[64];
+static int sinkCount, lastCookie;
 
 /* ---- the call log ---- */
 static char *logbuf;
@@ -126,16 +139,30 @@ static HRESULT QueryInterface(Obj *o, const GUID *iid, void **out) {
         o->refs++;
         return S_OK;
     }
+    if (o->kind == APP && !memcmp(iid, &IID_IConnectionPointContainer, sizeof *iid)) {
+        *out = &o->cpc;
+        o->refs++;
+        return S_OK;
+    }
     *out = NULL;
     return E_NOINTERFACE;
 }
 
 static int AddRef(Obj *o) { return ++o->refs; }
 
+static void ReleaseSink(int i) {
+    void **sink = sinks[i].sink;
+    ((int (*)(void *))(*(void ***)sink)[2])(sink);
+    sinks[i] = sinks[--sinkCount];
+}
+
 static int Release(Obj *o) {
     int refs = --o->refs;
-    if (!refs) free(o);
-    return refs;
+    if (refs) return refs;
+    for (int i = sinkCount - 1; i >= 0; i--)
+        if (sinks[i].app == o) ReleaseSink(i);
+    free(o);
+    return 0;
 }
 
 static HRESULT NotImpl(void) { return E_NOTIMPL; }
@@ -193,10 +220,168 @@ static HRESULT ParamsClear(Obj *o) {
     return S_OK;
 }
 
+/* ---- the application ---- */
+static const char *const addons[3] = { "Equalizer", "Noise Gate", "Compressor" };
+static const char *const addonParams[3][3] = { { "Bass", "Treble" }, { "Threshold", "Attack", "Release" },
+    { "Ratio", "Threshold" } };
+static const int addonParamCounts[3] = { 2, 3, 2 };
+#define BAD_ADDON(n) ((n) < 0 || (n) > 2)
+#define BAD_PARAM(n, p) (BAD_ADDON(n) || (p) < 0 || (p) >= addonParamCounts[n])
+
+static HRESULT Quit(Obj *o) {
+    logcall("Application.Quit()");
+    return S_OK;
+}
+
+static HRESULT Level(Obj *o, int channel, double *level) {
+    logcall("Application.get_Level(%d)", channel);
+    if (channel < 0 || channel > 1) return E_INVALIDARG;
+    *level = channel ? 0.25 : 0.5;
+    return S_OK;
+}
+
+static HRESULT ClearPreRecording(Obj *o) {
+    logcall("Application.ClearPreRecording()");
+    return S_OK;
+}
+
+static HRESULT FindNextSplitPoint(Obj *o) {
+    logcall("Application.FindNextSplitPoint()");
+    return S_OK;
+}
+
+static HRESULT SaveAsSplit(Obj *o) {
+    logcall("Application.SaveAsSplit()");
+    return S_OK;
+}
+
+static HRESULT AddonName(Obj *o, int addon, BSTR *name) {
+    logcall("Application.get_AddonName(%d)", addon);
+    if (BAD_ADDON(addon)) return E_INVALIDARG;
+    *name = bstr(addons[addon]);
+    return S_OK;
+}
+
+static HRESULT AddonNumber(Obj *o, BSTR name, int *addon) {
+    logcall("Application.get_AddonNumber(\"%s\")", utf8(name));
+    *addon = find(addons, 3, utf8(name));
+    return *addon < 0 ? E_INVALIDARG : S_OK;
+}
+
+static HRESULT AddonParamsCount(Obj *o, int addon, int *count) {
+    logcall("Application.get_AddonParamsCount(%d)", addon);
+    if (BAD_ADDON(addon)) return E_INVALIDARG;
+    *count = addonParamCounts[addon];
+    return S_OK;
+}
+
+static HRESULT AddonParamName(Obj *o, int addon, int param, BSTR *name) {
+    logcall("Application.get_AddonParamName(%d, %d)", addon, param);
+    if (BAD_PARAM(addon, param)) return E_INVALIDARG;
+    *name = bstr(addonParams[addon][param]);
+    return S_OK;
+}
+
+static HRESULT AddonParamNumber(Obj *o, int addon, BSTR name, int *param) {
+    logcall("Application.get_AddonParamNumber(%d, \"%s\")", addon, utf8(name));
+    if (BAD_ADDON(addon)) return E_INVALIDARG;
+    *param = find(addonParams[addon], addonParamCounts[addon], utf8(name));
+    return *param < 0 ? E_INVALIDARG : S_OK;
+}
+
+static HRESULT GetAddonParamValue(Obj *o, int addon, int param, double *value) {
+    logcall("Application.get_AddonParamValue(%d, %d)", addon, param);
+    if (BAD_PARAM(addon, param)) return E_INVALIDARG;
+    *value = o->addonValue[addon][param];
+    return S_OK;
+}
+
+static HRESULT SetAddonParamValue(Obj *o, int addon, int param, double value) {
+    logcall("Application.set_AddonParamValue(%d, %d, %g)", addon, param, value);
+    if (BAD_PARAM(addon, param)) return E_INVALIDARG;
+    o->addonPending[addon][param] = value;
+    o->addonChanged[addon][param] = 1;
+    return S_OK;
+}
+
+static HRESULT AddonExecuteChanges(Obj *o, int addon) {
+    logcall("Application.AddonExecuteChanges(%d)", addon);
+    if (BAD_ADDON(addon)) return E_INVALIDARG;
+    for (int p = 0; p < 3; p++)
+        if (o->addonChanged[addon][p]) {
+            o->addonValue[addon][p] = o->addonPending[addon][p];
+            o->addonChanged[addon][p] = 0;
+        }
+    return S_OK;
+}
+
+/* The application's IConnectionPointContainer and IConnectionPoint share its reference count. */
+static HRESULT ContainerQueryInterface(void *cpc, const GUID *iid, void **out) { return QueryInterface(OBJ(cpc, cpc), iid, out); }
+static int ContainerAddRef(void *cpc) { return AddRef(OBJ(cpc, cpc)); }
+static int ContainerRelease(void *cpc) { return Release(OBJ(cpc, cpc)); }
+
+static HRESULT FindConnectionPoint(void *cpc, const GUID *iid, void **out) {
+    Obj *o = OBJ(cpc, cpc);
+    *out = NULL;
+    if (memcmp(iid, &IID_Events, sizeof *iid)) return (HRESULT)0x80040200;
+    *out = &o->cp;
+    o->refs++;
+    return S_OK;
+}
+
+static HRESULT PointQueryInterface(void *cp, const GUID *iid, void **out) {
+    if (memcmp(iid, &IID_IUnknown, sizeof *iid) && memcmp(iid, &IID_IConnectionPoint, sizeof *iid)) {
+        *out = NULL;
+        return E_NOINTERFACE;
+    }
+    *out = cp;
+    OBJ(cp, cp)->refs++;
+    return S_OK;
+}
+static int PointAddRef(void *cp) { return AddRef(OBJ(cp, cp)); }
+static int PointRelease(void *cp) { return Release(OBJ(cp, cp)); }
+
+static HRESULT Advise(void *cp, void **sink, uint32_t *cookie) {
+    if (sinkCount == 64) return (HRESULT)0x80040201;
+    ((int (*)(void *))(*(void ***)sink)[1])(sink);
+    sinks[sinkCount].app = OBJ(cp, cp);
+    sinks[sinkCount].sink = sink;
+    *cookie = sinks[sinkCount++].cookie = ++lastCookie;
+    return S_OK;
+}
+
+static HRESULT Unadvise(void *cp, uint32_t cookie) {
+    for (int i = 0; i < sinkCount; i++)
+        if (sinks[i].app == OBJ(cp, cp) && sinks[i].cookie == (int)cookie) {
+            ReleaseSink(i);
+            return S_OK;
+        }
+    return (HRESULT)0x80040200;
+}
+
+/* Plays the recorder's part: calls event dispid (1 OnMajorEvent, 2 OnMinorEvent) on every advised
+ * sink, through the events interface's vtable, and returns how many it called. */
+int StandInRaise(int dispid) {
+    int called = 0;
+    for (int i = 0; i < sinkCount; i++) {
+        void **sink = sinks[i].sink, **events;
+        if (((HRESULT (*)(void *, const GUID *, void ***))(*(void ***)sink)[0])(sink, &IID_Events, &events)) continue;
+        ((HRESULT (*)(void *))(*(void ***)events)[6 + dispid])(events);
+        ((int (*)(void *))(*(void ***)events)[2])(events);
+        called++;
+    }
+    return called;
+}
+
+static void *containerVtbl[] = { ContainerQueryInterface, ContainerAddRef, ContainerRelease, NotImpl, FindConnectionPoint };
+static void *pointVtbl[] = { PointQueryInterface, PointAddRef, PointRelease, NotImpl, NotImpl, Advise, Unadvise, NotImpl };
+
 static void *waveVtbl[] = { IUNKNOWN_IDISPATCH, DevicesCount, DeviceName, GetPreferredDevice, SetPreferredDevice };
 static void *formatVtbl[] = { IUNKNOWN_IDISPATCH, FormatClear, FormatValidate };
 static void *paramsVtbl[] = { IUNKNOWN_IDISPATCH, ParamsClear };
-static void *appVtbl[] = { IUNKNOWN_IDISPATCH };
+static void *appVtbl[] = { IUNKNOWN_IDISPATCH, Quit, Level, ClearPreRecording, FindNextSplitPoint, SaveAsSplit,
+    AddonName, AddonNumber, AddonParamsCount, AddonParamName, AddonParamNumber, GetAddonParamValue,
+    SetAddonParamValue, AddonExecuteChanges };
 static void *configVtbl[] = { IUNKNOWN_IDISPATCH };
 static void *documentVtbl[] = { IUNKNOWN_IDISPATCH };
 static void *mixerVtbl[] = { IUNKNOWN_IDISPATCH };
@@ -209,6 +394,8 @@ HRESULT CoCreateInstance(const GUID *clsid, void *outer, uint32_t context, const
         Obj *o = calloc(1, sizeof *o);
         o->vtbl = vtbls[kind];
         o->kind = kind;
+        o->cpc = containerVtbl;
+        o->cp = pointVtbl;
         HRESULT hr = QueryInterface(o, iid, out);
         if (hr) free(o);
         return hr;

@@ -6,12 +6,16 @@ using Xunit;
 namespace TotalRecorderLib.Tests
 {
     /// <summary>
-    /// Reads the call log of the recorder stand-in (stubs/recorder.c), loaded as "ole32".
+    /// Reads the call log of the recorder stand-in and raises its events (stubs/recorder.c), loaded as "ole32".
     /// </summary>
     static class StandIn
     {
         [DllImport("ole32", EntryPoint = "StandInLog")]
         static extern string ReadLog();
+
+        /// <summary>Raises an event (1 major, 2 minor) on every advised sink; returns how many.</summary>
+        [DllImport("ole32", EntryPoint = "StandInRaise")]
+        public static extern int Raise(int dispid);
 
         /// <summary>The stand-in's log lines since the last read.</summary>
         public static string[] Log()
