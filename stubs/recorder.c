@@ -10,6 +10,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <time.h>
 
 typedef int32_t HRESULT;
 typedef uint16_t *BSTR;
@@ -53,7 +54,10 @@ typedef struct Obj {
     int preferred[2];   /* wave devices: the preferred device of each type */
     int empty;          /* sound format: cleared */
     double addonValue[3][3], addonPending[3][3];  /* application: add-on parameters */
-    char addonChanged[3][3];
+    int ruleCount;      /* configuration: the file-name rules */
+    char ruleNames[16][64], rules[16][256];
+    int lineOn[2][3], lineOnPending[2][3];        /* mixer: by destination and line */
+    double volume[2][3][2], volumePending[2][3][2];
 } Obj;
 
 #define OBJ(p, member) ((Obj *)((char *)(p) - offsetof(Obj, member)))
@@ -300,18 +304,13 @@ static HRESULT SetAddonParamValue(Obj *o, int addon, int param, double value) {
     logcall("Application.set_AddonParamValue(%d, %d, %g)", addon, param, value);
     if (BAD_PARAM(addon, param)) return E_INVALIDARG;
     o->addonPending[addon][param] = value;
-    o->addonChanged[addon][param] = 1;
     return S_OK;
 }
 
 static HRESULT AddonExecuteChanges(Obj *o, int addon) {
     logcall("Application.AddonExecuteChanges(%d)", addon);
     if (BAD_ADDON(addon)) return E_INVALIDARG;
-    for (int p = 0; p < 3; p++)
-        if (o->addonChanged[addon][p]) {
-            o->addonValue[addon][p] = o->addonPending[addon][p];
-            o->addonChanged[addon][p] = 0;
-        }
+    memcpy(o->addonValue[addon], o->addonPending[addon], sizeof o->addonValue[addon]);
     return S_OK;
 }
 
@@ -373,6 +372,165 @@ int StandInRaise(int dispid) {
     return called;
 }
 
+/* ---- configuration: file-name rules, whose descriptions are strftime patterns ---- */
+static const char *const players[3] = { "Windows Media Player", "Winamp", "VLC media player" };
+
+static const char *RuleError(const char *description) {
+    static char message[64];
+    if (!*description) return "The rule is empty.";
+    const char *bad = strpbrk(description, ":*?\"<>|");
+    if (!bad) return NULL;
+    snprintf(message, sizeof message, "A file name cannot hold '%c'.", *bad);
+    return message;
+}
+
+static int FindRule(Obj *o, const char *name) {
+    for (int i = 0; i < o->ruleCount; i++)
+        if (!strcmp(o->ruleNames[i], name)) return i;
+    return -1;
+}
+
+static HRESULT RuleName(Obj *o, int number, BSTR *name) {
+    logcall("Configuration.get_FileNameRuleName(%d)", number);
+    if (number < 0 || number >= o->ruleCount) return E_INVALIDARG;
+    *name = bstr(o->ruleNames[number]);
+    return S_OK;
+}
+
+static HRESULT RuleErrorMessage(Obj *o, BSTR description, BSTR *message) {
+    logcall("Configuration.get_FileNameRuleErrorMessage(\"%s\")", utf8(description));
+    const char *error = RuleError(utf8(description));
+    *message = bstr(error ? error : "");
+    return S_OK;
+}
+
+static HRESULT RuleDelErrorMessage(Obj *o, BSTR name, BSTR *message) {
+    logcall("Configuration.get_FileNameRuleDelErrorMessage(\"%s\")", utf8(name));
+    *message = bstr(FindRule(o, utf8(name)) < 0 ? "No rule has that name." : "");
+    return S_OK;
+}
+
+static HRESULT GetRule(Obj *o, BSTR name, BSTR *description) {
+    logcall("Configuration.get_FileNameRule(\"%s\")", utf8(name));
+    int i = FindRule(o, utf8(name));
+    if (i < 0) return E_INVALIDARG;
+    *description = bstr(o->rules[i]);
+    return S_OK;
+}
+
+static HRESULT SetRule(Obj *o, BSTR name, BSTR description) {
+    logcall("Configuration.set_FileNameRule(\"%s\", \"%s\")", utf8(name), utf8(description));
+    int i = FindRule(o, utf8(name));
+    if (RuleError(utf8(description)) || (i < 0 && o->ruleCount == 16)) return E_INVALIDARG;
+    if (i < 0) snprintf(o->ruleNames[i = o->ruleCount++], 64, "%s", utf8(name));
+    snprintf(o->rules[i], 256, "%s", utf8(description));
+    return S_OK;
+}
+
+static HRESULT RuleSample(Obj *o, BSTR description, BSTR *sample) {
+    logcall("Configuration.get_FileNameRuleSample(\"%s\")", utf8(description));
+    struct tm at = { .tm_year = 101, .tm_mon = 1, .tm_mday = 3, .tm_hour = 4, .tm_min = 5, .tm_sec = 6,
+        .tm_wday = 6, .tm_yday = 33 };
+    char name[300];
+    size_t n = strftime(name, 295, utf8(description), &at);
+    strcpy(name + n, ".wav");
+    *sample = bstr(name);
+    return S_OK;
+}
+
+static HRESULT KnownPlayerName(Obj *o, int number, BSTR *name) {
+    logcall("Configuration.get_KnownPlayerName(%d)", number);
+    if (number < 0 || number > 2) return E_INVALIDARG;
+    *name = bstr(players[number]);
+    return S_OK;
+}
+
+/* ---- mixer: destinations 0 (playback) and 1 (recording) ---- */
+static const struct { const char *name, *shortName, *device; int type, channels; } lines[2][3] = {
+    { { "Master Volume", "Master", "Speakers", 4, 2 }, { "Wave", "Wave", "Speakers", 8, 2 },
+      { "CD Audio", "CD", "Speakers", 5, 2 } },
+    { { "Microphone", "Mic", "Microphone", 3, 1 }, { "Line In", "Line", "Line In", 2, 2 } } };
+static const int lineCounts[2] = { 3, 2 };
+#define BAD_LINE(d, l) ((d) < 0 || (d) > 1 || (l) < 0 || (l) >= lineCounts[d])
+#define BAD_CHANNEL(d, l, c) (BAD_LINE(d, l) || (c) < 0 || (c) >= lines[d][l].channels)
+
+static HRESULT MultiSelect(Obj *o, int destination, int16_t *multi) {
+    logcall("Mixer.get_MultiSelect(%d)", destination);
+    if (destination < 0 || destination > 1) return E_INVALIDARG;
+    *multi = destination ? 0 : -1;
+    return S_OK;
+}
+
+static HRESULT LineName(Obj *o, int destination, int line, BSTR *name) {
+    logcall("Mixer.get_LineName(%d, %d)", destination, line);
+    if (BAD_LINE(destination, line)) return E_INVALIDARG;
+    *name = bstr(lines[destination][line].name);
+    return S_OK;
+}
+
+static HRESULT LineShortName(Obj *o, int destination, int line, BSTR *name) {
+    logcall("Mixer.get_LineShortName(%d, %d)", destination, line);
+    if (BAD_LINE(destination, line)) return E_INVALIDARG;
+    *name = bstr(lines[destination][line].shortName);
+    return S_OK;
+}
+
+static HRESULT LineDeviceName(Obj *o, int destination, int line, BSTR *name) {
+    logcall("Mixer.get_LineDeviceName(%d, %d)", destination, line);
+    if (BAD_LINE(destination, line)) return E_INVALIDARG;
+    *name = bstr(lines[destination][line].device);
+    return S_OK;
+}
+
+static HRESULT LineType(Obj *o, int destination, int line, int *type) {
+    logcall("Mixer.get_LineType(%d, %d)", destination, line);
+    if (BAD_LINE(destination, line)) return E_INVALIDARG;
+    *type = lines[destination][line].type;
+    return S_OK;
+}
+
+static HRESULT LineChannels(Obj *o, int destination, int line, int *channels) {
+    logcall("Mixer.get_LineChannels(%d, %d)", destination, line);
+    if (BAD_LINE(destination, line)) return E_INVALIDARG;
+    *channels = lines[destination][line].channels;
+    return S_OK;
+}
+
+static HRESULT GetLineOnOff(Obj *o, int destination, int line, int *on) {
+    logcall("Mixer.get_LineOnOff(%d, %d)", destination, line);
+    if (BAD_LINE(destination, line)) return E_INVALIDARG;
+    *on = o->lineOn[destination][line];
+    return S_OK;
+}
+
+static HRESULT SetLineOnOff(Obj *o, int destination, int line, int on) {
+    logcall("Mixer.set_LineOnOff(%d, %d, %d)", destination, line, on);
+    if (BAD_LINE(destination, line)) return E_INVALIDARG;
+    o->lineOnPending[destination][line] = on;
+    return S_OK;
+}
+
+static HRESULT GetLineVolume(Obj *o, int destination, int line, int channel, double *volume) {
+    logcall("Mixer.get_LineVolume(%d, %d, %d)", destination, line, channel);
+    if (BAD_CHANNEL(destination, line, channel)) return E_INVALIDARG;
+    *volume = o->volume[destination][line][channel];
+    return S_OK;
+}
+
+static HRESULT SetLineVolume(Obj *o, int destination, int line, int channel, double volume) {
+    logcall("Mixer.set_LineVolume(%d, %d, %d, %g)", destination, line, channel, volume);
+    if (BAD_CHANNEL(destination, line, channel)) return E_INVALIDARG;
+    o->volumePending[destination][line][channel] = volume;
+    return S_OK;
+}
+
+static HRESULT ExecuteChanges(Obj *o) {
+    logcall("Mixer.ExecuteChanges()");
+    memcpy(o->lineOn, o->lineOnPending, sizeof o->lineOn);
+    memcpy(o->volume, o->volumePending, sizeof o->volume);
+    return S_OK;
+}
+
 static void *containerVtbl[] = { ContainerQueryInterface, ContainerAddRef, ContainerRelease, NotImpl, FindConnectionPoint };
 static void *pointVtbl[] = { PointQueryInterface, PointAddRef, PointRelease, NotImpl, NotImpl, Advise, Unadvise, NotImpl };
 
@@ -382,9 +540,11 @@ static void *paramsVtbl[] = { IUNKNOWN_IDISPATCH, ParamsClear };
 static void *appVtbl[] = { IUNKNOWN_IDISPATCH, Quit, Level, ClearPreRecording, FindNextSplitPoint, SaveAsSplit,
     AddonName, AddonNumber, AddonParamsCount, AddonParamName, AddonParamNumber, GetAddonParamValue,
     SetAddonParamValue, AddonExecuteChanges };
-static void *configVtbl[] = { IUNKNOWN_IDISPATCH };
+static void *configVtbl[] = { IUNKNOWN_IDISPATCH, RuleName, RuleErrorMessage, RuleDelErrorMessage, GetRule, SetRule,
+    RuleSample, KnownPlayerName };
 static void *documentVtbl[] = { IUNKNOWN_IDISPATCH };
-static void *mixerVtbl[] = { IUNKNOWN_IDISPATCH };
+static void *mixerVtbl[] = { IUNKNOWN_IDISPATCH, MultiSelect, LineName, LineShortName, LineDeviceName, LineType,
+    LineChannels, GetLineOnOff, SetLineOnOff, GetLineVolume, SetLineVolume, ExecuteChanges };
 static void **vtbls[KINDS] = { waveVtbl, formatVtbl, paramsVtbl, appVtbl, configVtbl, documentVtbl, mixerVtbl };
 
 /* ---- COM activation ---- */
@@ -396,6 +556,15 @@ HRESULT CoCreateInstance(const GUID *clsid, void *outer, uint32_t context, const
         o->kind = kind;
         o->cpc = containerVtbl;
         o->cp = pointVtbl;
+        if (kind == CONFIG) {
+            o->ruleCount = 3;
+            strcpy(o->ruleNames[0], "Date and time");
+            strcpy(o->rules[0], "%Y-%m-%d %H-%M-%S");
+            strcpy(o->ruleNames[1], "Day");
+            strcpy(o->rules[1], "%Y%m%d");
+            strcpy(o->ruleNames[2], "Time of day");
+            strcpy(o->rules[2], "%H.%M.%S");
+        }
         HRESULT hr = QueryInterface(o, iid, out);
         if (hr) free(o);
         return hr;
