@@ -11,11 +11,12 @@
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
+#include <unistd.h>
 
 typedef int32_t HRESULT;
 typedef uint16_t *BSTR;
 typedef struct { uint32_t a; uint16_t b, c; uint8_t d[8]; } GUID;
-typedef struct { uint16_t vt, r1, r2, r3; union { int32_t l; double d; int16_t b; BSTR s; } v; void *pad; } VARIANT;
+typedef struct { uint16_t vt, r1, r2, r3; union { int32_t l; double d; int16_t b; BSTR s; void ***p; } v; void *pad; } VARIANT;
 
 #define S_OK 0
 #define E_NOTIMPL ((HRESULT)0x80004001)
@@ -58,6 +59,7 @@ typedef struct Obj {
     char ruleNames[16][64], rules[16][256];
     int lineOn[2][3], lineOnPending[2][3];        /* mixer: by destination and line */
     double volume[2][3][2], volumePending[2][3][2];
+    double normalization[2];                      /* document: by channel */
 } Obj;
 
 #define OBJ(p, member) ((Obj *)((char *)(p) - offsetof(Obj, member)))
@@ -531,6 +533,92 @@ static HRESULT ExecuteChanges(Obj *o) {
     return S_OK;
 }
 
+/* ---- document: every member logged with its arguments ---- */
+static const char *var(VARIANT v) {
+    static char ring[4][600];
+    static int next;
+    char *out = ring[next++ % 4];
+    void *format = NULL;
+    if (v.vt == 9 && v.v.p)  /* an object: a sound format, or Type.Missing */
+        ((HRESULT (*)(void *, const GUID *, void **))(*v.v.p)[0])(v.v.p, &iids[FORMAT], &format);
+    if (format) {
+        strcpy(out, "SoundFormat");
+        Release(format);
+    } else if (v.vt == 8) snprintf(out, 600, "\"%s\"", utf8(v.v.s));
+    else if (v.vt == 3) snprintf(out, 600, "%d", v.v.l);
+    else if (v.vt == 5) snprintf(out, 600, "%g", v.v.d);
+    else if (v.vt == 11) strcpy(out, v.v.b ? "true" : "false");
+    else if (v.vt == 0 || v.vt == 9 || v.vt == 10) strcpy(out, "missing");
+    else snprintf(out, 600, "(VARIANT type %d)", v.vt);
+    return out;
+}
+
+#define B(b) ((b) ? "true" : "false")
+#define LOGGED(member, params, format, ...) static HRESULT member params { \
+    logcall("Document." #member "(" format ")", ##__VA_ARGS__); return S_OK; }
+
+LOGGED(Activate, (Obj *o), "")
+LOGGED(Close, (Obj *o, VARIANT save, VARIANT file), "%s, %s", var(save), var(file))
+LOGGED(Save, (Obj *o), "")
+LOGGED(SaveAs, (Obj *o, VARIANT file, VARIANT format), "%s, %s", var(file), var(format))
+
+static HRESULT Open(Obj *o, BSTR file) {
+    logcall("Document.Open(\"%s\")", utf8(file));
+    return access(utf8(file), F_OK) ? (HRESULT)0x80070002 : S_OK;
+}
+
+LOGGED(SavePartAs, (Obj *o, BSTR file, double start, double end, VARIANT format), "\"%s\", %g, %g, %s",
+    utf8(file), start, end, var(format))
+LOGGED(Undo, (Obj *o), "")
+LOGGED(Redo, (Obj *o), "")
+LOGGED(CutSelection, (Obj *o), "")
+LOGGED(CopySelection, (Obj *o), "")
+LOGGED(DeleteSelection, (Obj *o), "")
+LOGGED(Paste, (Obj *o), "")
+LOGGED(InsertFile, (Obj *o, BSTR file), "\"%s\"", utf8(file))
+LOGGED(SplitNow, (Obj *o), "")
+LOGGED(FadeInOut, (Obj *o, int16_t selection, int duration, int type), "%s, %d, %d", B(selection), duration, type)
+LOGGED(RemoveDcOffset, (Obj *o), "")
+
+static HRESULT GetNormalization(Obj *o, int channel, double *value) {
+    logcall("Document.get_NormalizationChannel(%d)", channel);
+    if (channel < 0 || channel > 1) return E_INVALIDARG;
+    *value = o->normalization[channel];
+    return S_OK;
+}
+
+static HRESULT SetNormalization(Obj *o, int channel, double value) {
+    logcall("Document.set_NormalizationChannel(%d, %g)", channel, value);
+    if (channel < 0 || channel > 1) return E_INVALIDARG;
+    o->normalization[channel] = value;
+    return S_OK;
+}
+
+LOGGED(PausesReduction, (Obj *o, double level, double duration), "%g, %g", level, duration)
+
+static HRESULT NormalizationIgnorePeaks(Obj *o, int channel, double ignored, double *value) {
+    logcall("Document.get_NormalizationIgnorePeaks(%d, %g)", channel, ignored);
+    if (channel < 0 || channel > 1) return E_INVALIDARG;
+    *value = o->normalization[channel];
+    return S_OK;
+}
+
+LOGGED(Remix, (Obj *o, double volume1, double volume2, double crossfade), "%g, %g, %g", volume1, volume2, crossfade)
+LOGGED(MixingClipboard, (Obj *o, double volume1, double volume2, double crossfade, int16_t trim), "%g, %g, %g, %s",
+    volume1, volume2, crossfade, B(trim))
+LOGGED(MixingFile, (Obj *o, double volume1, double volume2, double crossfade, int16_t trim, BSTR file),
+    "%g, %g, %g, %s, \"%s\"", volume1, volume2, crossfade, B(trim), utf8(file))
+LOGGED(SaveMixedSeparatelyAs, (Obj *o, int part, BSTR file, VARIANT format), "%d, \"%s\", %s", part, utf8(file), var(format))
+LOGGED(InsertSilence, (Obj *o, double duration), "%g", duration)
+LOGGED(SaveAudioAs, (Obj *o, BSTR file, VARIANT format), "\"%s\", %s", utf8(file), var(format))
+LOGGED(SaveVideoAs, (Obj *o, BSTR file), "\"%s\"", utf8(file))
+LOGGED(SaveVideoFrameAs, (Obj *o, BSTR file), "\"%s\"", utf8(file))
+LOGGED(AddAudioStream, (Obj *o, BSTR file), "\"%s\"", utf8(file))
+LOGGED(SaveAsMono, (Obj *o, BSTR file, double left, double right, VARIANT format), "\"%s\", %g, %g, %s",
+    utf8(file), left, right, var(format))
+LOGGED(SaveAsSpeed, (Obj *o, BSTR file, double speed, int16_t tone, VARIANT format), "\"%s\", %g, %s, %s",
+    utf8(file), speed, B(tone), var(format))
+
 static void *containerVtbl[] = { ContainerQueryInterface, ContainerAddRef, ContainerRelease, NotImpl, FindConnectionPoint };
 static void *pointVtbl[] = { PointQueryInterface, PointAddRef, PointRelease, NotImpl, NotImpl, Advise, Unadvise, NotImpl };
 
@@ -542,7 +630,11 @@ static void *appVtbl[] = { IUNKNOWN_IDISPATCH, Quit, Level, ClearPreRecording, F
     SetAddonParamValue, AddonExecuteChanges };
 static void *configVtbl[] = { IUNKNOWN_IDISPATCH, RuleName, RuleErrorMessage, RuleDelErrorMessage, GetRule, SetRule,
     RuleSample, KnownPlayerName };
-static void *documentVtbl[] = { IUNKNOWN_IDISPATCH };
+static void *documentVtbl[] = { IUNKNOWN_IDISPATCH, Activate, Close, Save, SaveAs, Open, SavePartAs, Undo, Redo,
+    CutSelection, CopySelection, DeleteSelection, Paste, InsertFile, SplitNow, FadeInOut, RemoveDcOffset,
+    GetNormalization, SetNormalization, PausesReduction, NormalizationIgnorePeaks, Remix, MixingClipboard,
+    MixingFile, SaveMixedSeparatelyAs, InsertSilence, SaveAudioAs, SaveVideoAs, SaveVideoFrameAs, AddAudioStream,
+    SaveAsMono, SaveAsSpeed };
 static void *mixerVtbl[] = { IUNKNOWN_IDISPATCH, MultiSelect, LineName, LineShortName, LineDeviceName, LineType,
     LineChannels, GetLineOnOff, SetLineOnOff, GetLineVolume, SetLineVolume, ExecuteChanges };
 static void **vtbls[KINDS] = { waveVtbl, formatVtbl, paramsVtbl, appVtbl, configVtbl, documentVtbl, mixerVtbl };
