@@ -463,40 +463,18 @@ static HRESULT MultiSelect(Obj *o, int destination, int16_t *multi) {
     return S_OK;
 }
 
-static HRESULT LineName(Obj *o, int destination, int line, BSTR *name) {
-    logcall("Mixer.get_LineName(%d, %d)", destination, line);
-    if (BAD_LINE(destination, line)) return E_INVALIDARG;
-    *name = bstr(lines[destination][line].name);
-    return S_OK;
-}
+/* The line's fixed facts, each wrapped (as a BSTR, or as it is) into the return value. */
+#define AS_IS(x) (x)
+#define LINE_FACT(member, type, field, wrap) static HRESULT member(Obj *o, int destination, int line, type *out) { \
+    logcall("Mixer.get_" #member "(%d, %d)", destination, line); \
+    if (BAD_LINE(destination, line)) return E_INVALIDARG; \
+    *out = wrap(lines[destination][line].field); return S_OK; }
 
-static HRESULT LineShortName(Obj *o, int destination, int line, BSTR *name) {
-    logcall("Mixer.get_LineShortName(%d, %d)", destination, line);
-    if (BAD_LINE(destination, line)) return E_INVALIDARG;
-    *name = bstr(lines[destination][line].shortName);
-    return S_OK;
-}
-
-static HRESULT LineDeviceName(Obj *o, int destination, int line, BSTR *name) {
-    logcall("Mixer.get_LineDeviceName(%d, %d)", destination, line);
-    if (BAD_LINE(destination, line)) return E_INVALIDARG;
-    *name = bstr(lines[destination][line].device);
-    return S_OK;
-}
-
-static HRESULT LineType(Obj *o, int destination, int line, int *type) {
-    logcall("Mixer.get_LineType(%d, %d)", destination, line);
-    if (BAD_LINE(destination, line)) return E_INVALIDARG;
-    *type = lines[destination][line].type;
-    return S_OK;
-}
-
-static HRESULT LineChannels(Obj *o, int destination, int line, int *channels) {
-    logcall("Mixer.get_LineChannels(%d, %d)", destination, line);
-    if (BAD_LINE(destination, line)) return E_INVALIDARG;
-    *channels = lines[destination][line].channels;
-    return S_OK;
-}
+LINE_FACT(LineName, BSTR, name, bstr)
+LINE_FACT(LineShortName, BSTR, shortName, bstr)
+LINE_FACT(LineDeviceName, BSTR, device, bstr)
+LINE_FACT(LineType, int, type, AS_IS)
+LINE_FACT(LineChannels, int, channels, AS_IS)
 
 static HRESULT GetLineOnOff(Obj *o, int destination, int line, int *on) {
     logcall("Mixer.get_LineOnOff(%d, %d)", destination, line);

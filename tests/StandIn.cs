@@ -6,7 +6,7 @@ using Xunit;
 namespace TotalRecorderLib.Tests
 {
     /// <summary>
-    /// Reads the call log of the recorder stand-in and raises its events (stubs/recorder.c), loaded as "ole32".
+    /// The recorder stand-in (stubs/recorder.c, loaded as "ole32"): reads its call log and raises its events.
     /// </summary>
     static class StandIn
     {
