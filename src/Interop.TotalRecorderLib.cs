@@ -178,12 +178,19 @@ namespace TotalRecorderLib {
         }
         
         /// <summary>
-        /// Finalize runs here directly, and SuppressFinalize then keeps the garbage collector from
-        /// running it a second time.
+        /// Disconnects here directly, and SuppressFinalize then keeps the garbage collector from
+        /// doing it a second time.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            this.Disconnect();
             System.GC.SuppressFinalize(this);
+        }
+        
+        /// <summary>
+        /// The garbage collector disconnects a provider that is never disposed.
+        /// </summary>
+        ~_ITotalRecorderApplicationEvents_EventProvider() {
+            this.Disconnect();
         }
         
         /// <summary>
@@ -191,7 +198,7 @@ namespace TotalRecorderLib {
         /// same lock as add and remove. Nothing is held before the first add, so it then does
         /// nothing.
         /// </summary>
-        public void Finalize() {
+        void Disconnect() {
             lock (this) {
                 if ((this.m_ConnectionPoint != null)) {
                     int cnt = this.m_aEventSinkHelpers.Count;
