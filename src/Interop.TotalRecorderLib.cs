@@ -198,7 +198,7 @@ namespace TotalRecorderLib {
         /// same lock as add and remove. Nothing is held before the first add, so it then does
         /// nothing.
         /// </summary>
-        void Disconnect() {
+        private void Disconnect() {
             lock (this) {
                 if ((this.m_ConnectionPoint != null)) {
                     int cnt = this.m_aEventSinkHelpers.Count;
