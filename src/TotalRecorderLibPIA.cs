@@ -6,11 +6,10 @@ namespace TotalRecorderLib {
     
     
     /// <summary>
-    /// TypeLibType 4160 combines the dual and dispatchable flags, so calls can go through the
-    /// vtable or through IDispatch. DefaultMember "Name" names a default member that this interface
-    /// does not declare.
+    /// The dual and dispatchable flags let calls go through the vtable or through IDispatch.
+    /// DefaultMember "Name" names a default member that this interface does not declare.
     /// </summary>
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("BE6C3553-54D5-11D5-8745-00A0248A5955")]
     [ComImport()]
     [DefaultMember("Name")]
@@ -33,7 +32,7 @@ namespace TotalRecorderLib {
     /// Device queries take a DeviceType first, so counts, names and preferences are kept separate
     /// for each kind of device.
     /// </summary>
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("BE6C3559-54D5-11D5-8745-00A0248A5955")]
     [ComImport()]
     public interface ITotalRecorderWaveDevices {
@@ -73,7 +72,7 @@ namespace TotalRecorderLib {
     [Guid("39EE2B56-3EC4-11D5-8720-00A0248A5955")]
     [TypeLibType(((short)(11)))]
     [ComImport()]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("TotalRecorderLib._ITotalRecorderApplicationEvents\0\0")]
     public class TotalRecorderApplicationClass : ITotalRecorderApplication, TotalRecorderApplication, _ITotalRecorderApplicationEvents_Event {
         
@@ -158,13 +157,13 @@ namespace TotalRecorderLib {
     }
     
     /// <summary>
-    /// The mixer, document, parameter and format classes share TypeLibType 2, which is the
-    /// creatable flag only and carries no app-object or licensed bit.
+    /// The mixer, document, parameter and format classes carry the creatable flag only, with no
+    /// app-object or licensed bit.
     /// </summary>
     [Guid("BE6C355C-54D5-11D5-8745-00A0248A5955")]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     public class TotalRecorderConfigurationClass : ITotalRecorderConfiguration, TotalRecorderConfiguration {
         
         [DispId(45)]
@@ -214,9 +213,9 @@ namespace TotalRecorderLib {
     }
     
     [Guid("AD6A0F77-4373-11D5-8728-00A0248A5955")]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     public class TotalRecorderDocumentClass : ITotalRecorderDocument, TotalRecorderDocument {
         
         [DispId(7)]
@@ -380,9 +379,9 @@ namespace TotalRecorderLib {
     }
     
     [Guid("BE6C3556-54D5-11D5-8745-00A0248A5955")]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     public class TotalRecorderMixerClass : ITotalRecorderMixer, TotalRecorderMixer {
         
         /// <summary>
@@ -453,9 +452,9 @@ namespace TotalRecorderLib {
     /// Clear has dispatch id 13 here, while it has id 12 in the sound-format types.
     /// </summary>
     [Guid("BE6C3558-54D5-11D5-8745-00A0248A5955")]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     public class TotalRecorderRecordingParametersClass : ITotalRecorderRecordingParameters, TotalRecorderRecordingParameters {
         
         [DispId(13)]
@@ -468,9 +467,9 @@ namespace TotalRecorderLib {
     /// Clear and Validate here match those on that interface.
     /// </summary>
     [Guid("BE6C3554-54D5-11D5-8745-00A0248A5955")]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     [DefaultMember("Name")]
     public class TotalRecorderSoundFormatClass : ITotalRecorderSoundFormat, TotalRecorderSoundFormat {
         
