@@ -63,9 +63,9 @@ namespace TotalRecorderLib {
             // These bytes form the interface ID passed to FindConnectionPoint. They must name the
             // same outgoing interface the sink helper implements, or the lookup fails and Advise
             // has nothing to bind to.
-            System.Guid tmp = new System.Guid(new byte[] { 87, 43, 238, 57, 196, 62, 213, 17, 135, 32, 0, 160, 36, 138, 89, 85 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out oConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(oConnectionPoint));
+            System.Guid eventsInterfaceId = new System.Guid(new byte[] { 87, 43, 238, 57, 196, 62, 213, 17, 135, 32, 0, 160, 36, 138, 89, 85 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out oConnectionPoint);
+            this.m_ConnectionPoint = oConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
